@@ -39,6 +39,19 @@ public static class Desk
         return EngineHost.Find(path);
     }
 
+    public static Page Page(int id)
+    {
+        return Go("EventSystem").GetComponent<PageData>().Pages[id];
+    }
+
+    // The page the browser shows, by its id in PageData, once its loading time has run.
+    public static int Shown()
+    {
+        EngineHost.Run(1.1f);
+        string name = Go("Canvas/Browser(Clone)/PageName").GetComponent<UnityEngine.UI.Text>().text;
+        return System.Array.FindIndex(Go("EventSystem").GetComponent<PageData>().Pages, p => p.name + " - Internet Xplorer" == name);
+    }
+
     public static void Click(string path, bool right = false)
     {
         Click(Go(path), right);

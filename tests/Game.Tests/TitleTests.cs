@@ -27,8 +27,9 @@ public class TitleTests
         }
         string shown = printed.ToString();
         Assert.StartsWith("Browser(Clone)\n", shown);
-        Assert.Contains("  Address: http://www.gashishachino.sachi/index.html\n", shown);
-        Assert.Contains("  PageName: 餓史シャチの幸 - Internet Xplorer\n", shown);
+        Page home = Desk.Page(1);
+        Assert.Contains("  Address: " + home.url + "\n", shown);
+        Assert.Contains("  PageName: " + home.name + " - Internet Xplorer\n", shown);
         Assert.Contains("        HomePage(Clone)\n", shown);
     }
 
