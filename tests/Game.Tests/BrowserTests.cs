@@ -20,7 +20,7 @@ public class BrowserTests
         Desk.Click(link);
         Assert.Equal("接続中…", status.text);
         Assert.Equal(2, Desk.Shown());
-        Assert.Equal("ページが表示されました", status.text);
+        Assert.Equal(Desk.Page(2).name + " - Internet Xplorer", pages.pageName.text);
         Assert.Equal(Desk.Page(2).url, pages.inputField.text);
         Assert.Equal("全知ドア -  …", Desk.Go("Canvas/TaskBar/Tab/Text").GetComponent<Text>().text);
         Assert.True(browser.GetComponent<BackAndForward>().IsCanBack());
@@ -31,6 +31,7 @@ public class BrowserTests
         EngineHost.PressKey(KeyCode.Return);
         pages.EnterAddress();
         Assert.Equal(3, Desk.Shown());
+        Assert.Equal("ページが表示されました", status.text);
         pages.inputField.text = "";
         pages.ClickedAddress();
         Assert.Equal(3, Desk.Shown());

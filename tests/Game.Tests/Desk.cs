@@ -48,8 +48,8 @@ public static class Desk
     public static int Shown()
     {
         EngineHost.Run(1.1f);
-        string name = Go("Canvas/Browser(Clone)/PageName").GetComponent<UnityEngine.UI.Text>().text;
-        return System.Array.FindIndex(Go("EventSystem").GetComponent<PageData>().Pages, p => p.name + " - Internet Xplorer" == name);
+        string shown = Go("Canvas/Browser(Clone)/Scroll View/Viewport/Content").transform.GetChild(0).name;
+        return System.Array.FindIndex(Go("EventSystem").GetComponent<PageData>().Pages, p => p.path + "(Clone)" == "Pages/" + shown);
     }
 
     public static void Click(string path, bool right = false)
