@@ -7,8 +7,8 @@ namespace UnityEngine
     {
         public AudioClip clip { get; set; }
         public bool loop { get; set; }
-        [NonSerialized] private float clipEnd = -1;
-        [NonSerialized] private float shotEnd = -1;
+        [NonSerialized] private double clipEnd = -1;
+        [NonSerialized] private double shotEnd = -1;
 
         public bool isPlaying
         {
@@ -19,7 +19,7 @@ namespace UnityEngine
         {
             if (clip)
             {
-                clipEnd = loop ? float.PositiveInfinity : EngineHost.time + clip.length;
+                clipEnd = loop ? double.PositiveInfinity : EngineHost.time + clip.length;
             }
         }
 

@@ -9,7 +9,7 @@ namespace UnityEngine
         internal readonly MonoBehaviour owner;
         private readonly IEnumerator routine;
         internal object wait;
-        internal float resumeAt;
+        internal double resumeAt;
         internal int steppedFrame = -1;
         internal bool done;
 

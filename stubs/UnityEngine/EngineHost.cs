@@ -20,7 +20,7 @@ namespace UnityEngine
         internal static bool loading;
         internal static string nextScene;
         internal static int frameCount;
-        internal static float time;
+        internal static double time;
 
         // Makes what Resources.Load finds under a path that AddResource did not fill.
         public static Func<string, Object> resourceMaker;
@@ -139,7 +139,7 @@ namespace UnityEngine
         public static void Frame()
         {
             frameCount++;
-            time += 1f / FrameRate();
+            time += 1.0 / FrameRate();
             List<Behaviour> live = roots.ToList().SelectMany(r => r.transform.Tree())
                 .SelectMany(t => t.gameObject.components.OfType<Behaviour>()).Where(b => b.live).ToList();
             foreach (Behaviour b in live.Where(b => !b.started))

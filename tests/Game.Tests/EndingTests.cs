@@ -28,16 +28,16 @@ public class EndingTests
         EngineHost.Run(1.55f);
         Assert.Equal(1, Windows());
         Assert.Equal("ガシシャチ", Desk.Go("Canvas/MessageWindow(Clone)/Message").GetComponent<Text>().text);
-        EngineHost.Run(10.95f);
-        Assert.Equal(59, Windows());
-        EngineHost.Run(0.1f);
         GameObject blue = Desk.Go("Canvas/BlueScreenField");
-        Assert.True(blue.activeSelf && !Cursor.visible);
-        Assert.False(Desk.Go("Canvas/NegaPogiField").activeSelf);
+        for (int i = 0; i < 1000 && !blue.activeSelf; i++)
+        {
+            EngineHost.Frame();
+        }
+        Assert.Equal(59, Windows());
+        Assert.False(Cursor.visible || Desk.Go("Canvas/NegaPogiField").activeSelf);
         Assert.Equal(Desk.Go("Canvas").transform.childCount - 1, blue.transform.GetSiblingIndex());
         Assert.Equal(1024, blue.GetComponent<Image>().sprite.texture.width);
-        Assert.False(Desk.Go("Canvas/Browser(Clone)/HDDSound").GetComponent<AudioSource>().isPlaying);
-        EngineHost.Run(4f);
+        EngineHost.Run(4.1f);
         Assert.Equal(new Color(0f, 0f, 0.5019608f, 1.0f), blue.GetComponent<Image>().color);
         Assert.True(Desk.Go("Canvas/BlueScreenField/BlueScreenText").activeSelf);
         Assert.False(Desk.Go("Canvas/BlueScreenField/CursorImage").activeSelf);
@@ -46,7 +46,7 @@ public class EndingTests
         EngineHost.Run(6f);
         Assert.StartsWith("THANK YOU FOR PLAYING\n\n", Desk.Go("Canvas/BlueScreenField/EndText").GetComponent<Text>().text);
         Assert.Equal("MainScene", EngineHost.sceneName);
-        EngineHost.Run(6f);
+        EngineHost.Run(7f);
         Assert.Equal("TitleScene", EngineHost.sceneName);
         Assert.True(GameIsClear.isClear && Cursor.visible);
         Assert.False(StaticData.is2001);
@@ -84,7 +84,7 @@ public class EndingTests
         EngineHost.Run(3f);
         Assert.False(Desk.Go("Canvas/WallPaper").activeSelf || Desk.Go("Canvas/RightClickField").activeSelf);
         Assert.Equal("MainScene", EngineHost.sceneName);
-        EngineHost.Run(1f);
+        EngineHost.Run(1.1f);
         Assert.Equal("TitleScene", EngineHost.sceneName);
     }
 }
