@@ -96,11 +96,6 @@ namespace UnityEngine
             return t;
         }
 
-        public int GetSiblingIndex()
-        {
-            return Siblings().IndexOf(Item());
-        }
-
         public void SetAsFirstSibling()
         {
             MoveTo(0);

@@ -52,6 +52,13 @@ public static class Desk
         return System.Array.FindIndex(Go("EventSystem").GetComponent<PageData>().Pages, p => p.path + "(Clone)" == "Pages/" + shown);
     }
 
+    // Drawn over its siblings: the last of them.
+    public static bool OnTop(GameObject go)
+    {
+        Transform parent = go.transform.parent;
+        return parent.GetChild(parent.childCount - 1) == go.transform;
+    }
+
     public static void Click(string path, bool right = false)
     {
         Click(Go(path), right);

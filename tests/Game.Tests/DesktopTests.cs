@@ -29,10 +29,10 @@ public class DesktopTests
         EngineHost.Run(1.1f);
 
         browser.GetComponent<TabCaller>().ButtonMinus();
-        Assert.Equal(0, browser.transform.GetSiblingIndex());
+        Assert.Same(browser.transform, browser.transform.parent.GetChild(0));
         Desk.Click("Canvas/XplorerShortcut");
         Desk.Click("Canvas/XplorerShortcut");
-        Assert.Equal(Desk.Go("Canvas").transform.childCount - 1, browser.transform.GetSiblingIndex());
+        Assert.True(Desk.OnTop(browser));
         Assert.Single(Desk.Go("Canvas").transform.Cast<Transform>(), t => t.name == "Browser(Clone)");
     }
 
@@ -44,7 +44,7 @@ public class DesktopTests
         SelectMenu item = Desk.Go("Canvas/StartMenu/TurnOff").GetComponent<SelectMenu>();
         menu.OpenOrClose();
         Assert.True(menu.menu.activeSelf);
-        Assert.Equal(Desk.Go("Canvas").transform.childCount - 1, menu.menu.transform.GetSiblingIndex());
+        Assert.True(Desk.OnTop(menu.menu));
         item.ChangeSelectColor();
         Assert.Equal(Color.white, item.mainName.color);
         Desk.Click("Canvas/RightClickField");
@@ -66,10 +66,10 @@ public class DesktopTests
         caller.ChangeTabName("1234567");
         Assert.Equal("1234567", tabs.tabText.text);
         caller.ButtonMinus();
-        Assert.Equal(0, browser.transform.GetSiblingIndex());
+        Assert.Same(browser.transform, browser.transform.parent.GetChild(0));
         Assert.Same(tabs.tabCloseSprite, tabs.tabImage.sprite);
         caller.ButtonMinus();
-        Assert.Equal(Desk.Go("Canvas").transform.childCount - 1, browser.transform.GetSiblingIndex());
+        Assert.True(Desk.OnTop(browser));
         Assert.Same(tabs.tabOpenSprite, tabs.tabImage.sprite);
 
         caller.ButtonX();

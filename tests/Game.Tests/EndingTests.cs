@@ -35,7 +35,7 @@ public class EndingTests
         }
         Assert.Equal(59, Windows());
         Assert.False(Cursor.visible || Desk.Go("Canvas/NegaPogiField").activeSelf);
-        Assert.Equal(Desk.Go("Canvas").transform.childCount - 1, blue.transform.GetSiblingIndex());
+        Assert.True(Desk.OnTop(blue));
         Assert.Equal(1024, blue.GetComponent<Image>().sprite.texture.width);
         EngineHost.Run(4.1f);
         Assert.Equal(new Color(0f, 0f, 0.5019608f, 1.0f), blue.GetComponent<Image>().color);

@@ -14,7 +14,7 @@ public class RightClickTests
         Assert.True(menu.MenuBoad.activeSelf);
         Assert.Equal(new Vector2(1, 0), menu.Menu.pivot);
         Assert.Equal(new Vector2(900, 100), menu.Menu.anchoredPosition);
-        Assert.Equal(Desk.Go("Canvas").transform.childCount - 1, menu.MenuBoad.transform.GetSiblingIndex());
+        Assert.True(Desk.OnTop(menu.MenuBoad));
         Assert.False(Desk.Go("Canvas/RightClickMenu/Menu/Back").activeSelf);
         Assert.False(Desk.Go("Canvas/RightClickMenu/Menu/Forward").activeSelf);
         Assert.False(Desk.Go("Canvas/RightClickMenu/Menu/Background").activeSelf);
