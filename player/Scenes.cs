@@ -33,7 +33,6 @@ public static class Scenes
         AudioSource audio = canvas.AddComponent<AudioSource>();
         GameObject menu = Make("StartMenu", canvas.transform);
         GameObject startButton = Make("StartButton", menu.transform);
-        Make("QuitButton", menu.transform);
         GameObject youkoso = Make("Youkoso", canvas.transform);
         youkoso.AddComponent<Text>().text = "ようこそ";
 
@@ -82,7 +81,6 @@ public static class Scenes
         rightClickField.AddComponent<UnClickMenu>().om = openMenu;
 
         GameObject taskBar = Make("TaskBar", c);
-        Make("StartButton", taskBar.transform);
         GameObject tab = Make("Tab", taskBar.transform, false);
         TabControl tabControl = canvas.AddComponent<TabControl>();
         tabControl.tab = tab;
@@ -213,8 +211,6 @@ public static class Scenes
         history.backMonoSprite = Blank("button_back_mono");
         history.forwardSprite = Blank("button_forward");
         history.forwardMonoSprite = Blank("button_forward_mono");
-        Make("Refresh", b);
-        Make("Home", b);
 
         ChangeDropper dropper = browser.AddComponent<ChangeDropper>();
         GameObject panel = Make("Panel", b);
@@ -231,8 +227,9 @@ public static class Scenes
             allObject.allObjectTexture2D[i] = Picture("object" + i);
         }
 
-        Make("Close", b).AddComponent<ButtonDeleteWindow>();
-        b.Find("Close").gameObject.AddComponent<DeleteSoundPlay>().audioClip = Sound("delete", 0.2f);
+        GameObject close = Make("Close", b);
+        close.AddComponent<ButtonDeleteWindow>();
+        close.AddComponent<DeleteSoundPlay>().audioClip = Sound("delete", 0.2f);
         EngineHost.Prefab(browser);
         return browser;
     }

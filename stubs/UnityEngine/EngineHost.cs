@@ -194,11 +194,15 @@ namespace UnityEngine
                 {
                     continue;
                 }
+                if (o is Transform)
+                {
+                    continue;
+                }
                 if (o is GameObject g)
                 {
                     DestroyNow(g);
                 }
-                else if (o is Component c && !(c is Transform))
+                else if (o is Component c)
                 {
                     Finish(c);
                     c.gameObject.components.Remove(c);

@@ -83,11 +83,8 @@ namespace UnityEngine
                 }
             }
             copy.name = source.name + "(Clone)";
+            // Awake and OnEnable run here, as the copy joins the scene.
             copy.transform.parent = parent;
-            if (copy.activeInHierarchy)
-            {
-                copy.Propagate(true);
-            }
             return original is GameObject ? copy as T : map[original] as T;
         }
 
