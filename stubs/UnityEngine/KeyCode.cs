@@ -4,7 +4,6 @@ namespace UnityEngine
     public enum KeyCode
     {
         Return,
-        Space,
-        Escape
+        Space
     }
 }
