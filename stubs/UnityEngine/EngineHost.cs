@@ -22,7 +22,7 @@ namespace UnityEngine
         internal static int frameCount;
         internal static double time;
 
-        // Makes what Resources.Load finds under a path that AddResource did not fill.
+        // Makes what Resources.Load finds under a path; each path is made once.
         public static Func<string, Object> resourceMaker;
         public static Vector3 mousePosition;
         public static Vector2 mouseScrollDelta;
@@ -40,11 +40,6 @@ namespace UnityEngine
         public static void RegisterScene(string name, Action build)
         {
             scenes[name] = build;
-        }
-
-        public static void AddResource(string path, Object asset)
-        {
-            resources[path] = asset;
         }
 
         internal static Object Resource(string path)
