@@ -25,7 +25,17 @@ public static class Program
         {
             string[] words = line.Trim().Split(' ', 2);
             string rest = words.Length > 1 ? words[1] : "";
-            if (!Run(words[0], rest))
+            bool done;
+            try
+            {
+                done = Run(words[0], rest);
+            }
+            catch (Exception)
+            {
+                // A command that can't be carried out (a word for a number, a missing ARG) is a slip.
+                done = false;
+            }
+            if (!done)
             {
                 Console.WriteLine("? " + line);
             }

@@ -7,14 +7,15 @@ using Xunit;
 public class TitleTests
 {
     [Fact]
-    public void PlayerStartsTheGameAndOpensTheBrowserOnItsHomePage()
+    public void PlayerStartsTheGameAndOpensTheBrowserOnItsHomePagePastTypingSlips()
     {
+        string slips = "key A\nwait x\ntype Canvas/TaskBar abc\ncall Canvas/Browser(Clone) TabCaller.ChangeTabName\n";
         TextReader input = Console.In;
         TextWriter output = Console.Out;
         var printed = new StringWriter();
         StaticData.start = false;
         Console.SetIn(new StringReader("wait 4.5\nclick Canvas/StartMenu/StartButton\nwait 5\n"
-            + "click Canvas/XplorerShortcut\nclick Canvas/XplorerShortcut\nwait 1.1\nshow Canvas/Browser(Clone)\n"));
+            + "click Canvas/XplorerShortcut\nclick Canvas/XplorerShortcut\nwait 1.1\n" + slips + "show Canvas/Browser(Clone)\n"));
         Console.SetOut(printed);
         try
         {
@@ -26,7 +27,7 @@ public class TitleTests
             Console.SetOut(output);
         }
         string shown = printed.ToString();
-        Assert.StartsWith("Browser(Clone)\n", shown);
+        Assert.StartsWith("? " + slips.TrimEnd().Replace("\n", "\n? ") + "\nBrowser(Clone)\n", shown);
         Page home = Desk.Page(1);
         Assert.Contains("  Address: " + home.url + "\n", shown);
         Assert.Contains("  PageName: " + home.name + " - Internet Xplorer\n", shown);
