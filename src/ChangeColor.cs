@@ -28,8 +28,9 @@ public class ChangeColor : MonoBehaviour
     {
         if (colorChange == true)
         {
-            // Once started, the shift repeats every frame, so its speed depends on frame rate.
-            if (image.color.b <= 255)
+            // Once started, the shift repeats every frame until blue is full, so its speed depends on
+            // frame rate.
+            if (image.color.b < 1)
             {
                 image.color = new Color(image.color.r - 0.05f, image.color.g - 0.05f, image.color.b + 0.05f, 255);
             }

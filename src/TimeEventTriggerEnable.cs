@@ -18,7 +18,11 @@ public class TimeEventTriggerEnable : MonoBehaviour
 
     private void OnDestroy()
     {
-        // Hides TimeFill again whenever this object goes away.
-        timeObject.SetActive(false);
+        // Hides TimeFill again whenever this object goes away, unless Start never found it or it
+        // is already gone.
+        if (timeObject)
+        {
+            timeObject.SetActive(false);
+        }
     }
 }

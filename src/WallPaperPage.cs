@@ -17,6 +17,15 @@ public class WallPaperPage : MonoBehaviour
         rightClickData = browser.GetComponent<RightClickData>();
         rightClickData.SaveWallPaper(wallpaper.sprite);
     }
+    private void OnEnable()
+    {
+        // Saved again when the page comes back after OnDisable cleared it; the first time, Start
+        // saves it.
+        if (rightClickData != null)
+        {
+            rightClickData.SaveWallPaper(wallpaper.sprite);
+        }
+    }
     private void OnDisable()
     {
         // Cleared on disable, so the right-click menu offers this wallpaper only while the page is

@@ -44,7 +44,7 @@ public class PuzzleTests
         wind.pro3 = propellers[2];
         wind.pro4 = propellers[3];
         wind.back = Desk.Obj("Back", wind.transform).AddComponent<ChangeColor>();
-        wind.back.gameObject.AddComponent<Image>();
+        wind.back.gameObject.AddComponent<Image>().color = Color.red;
         wind.back.gameObject.SetActive(true);
         wind.oldSmile = Desk.Obj("Old", wind.transform);
         wind.newSmile = Desk.Obj("New", wind.transform);
@@ -59,7 +59,7 @@ public class PuzzleTests
         }
         Assert.Equal(-20f, propellers[3].transform.rotation.eulerAngles.z);
         Assert.Equal(0.5f, wind.back.image.color.r, 3);
-        Assert.Equal(1.5f, wind.back.image.color.b, 3);
+        Assert.Equal(0.5f, wind.back.image.color.b, 3);
 
         ShingouFillEvent signals = Desk.Element<ShingouFillEvent>(MyEventTrigger.EventType.Fill, "C:\\blue.obj");
         signals.shingou1 = signals.shingou2 = signals.shingou3 = signals.shingou4 = signals.shingou5 = signals.shingou6 = signals.gameObject.AddComponent<Image>();

@@ -63,6 +63,9 @@ public class RightClickTests
         page.gameObject.SetActive(false);
         menu.OpenMenu();
         Assert.False(items.background.activeSelf);
+        page.gameObject.SetActive(true);
+        menu.OpenMenu();
+        Assert.True(items.background.activeSelf);
 
         Desk.Browser(false);
         Assert.Same(page.wallpaper.sprite, Desk.Go("Canvas/WallPaper").GetComponent<Image>().sprite);
