@@ -24,7 +24,7 @@ public class OpenBrowser : MonoBehaviour
         if (transform.root.gameObject.transform.Find("Browser(Clone)") == null)
         {
             // The offset of (512, 384) is added to the prefab position.
-            GameObject b = Instantiate(browser, browser.transform.position + new Vector3(512, 384, 0), browser.transform.rotation, canvas.transform);
+            Instantiate(browser, browser.transform.position + new Vector3(512, 384, 0), browser.transform.rotation, canvas.transform);
         }
         else
         {

@@ -13,8 +13,7 @@ public class OpenMessageWindow : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameObject c = GameObject.Find("Canvas");
-        canvas = c.transform as RectTransform;
+        canvas = GameObject.Find("Canvas").transform as RectTransform;
     }
 
     // エラーウィンドウを開く
