@@ -87,9 +87,9 @@ public class BlueScreen : MonoBehaviour
         for (int i = 0; i < 8; i++)
         {
             // Eight windows land within 100 units of the centre, half a second apart.
-            float ERROR_X = UnityEngine.Random.Range(-1f * 100, 100f);
-            float ERROR_Y = UnityEngine.Random.Range(-1f * 100, 100f);
-            errorWindow(ERROR_X, ERROR_Y);
+            float errorX = UnityEngine.Random.Range(-100f, 100f);
+            float errorY = UnityEngine.Random.Range(-100f, 100f);
+            errorWindow(errorX, errorY);
 
             yield return new WaitForSeconds(0.5f);
         }
@@ -99,9 +99,9 @@ public class BlueScreen : MonoBehaviour
         {
             // Fifty windows spread over the whole screen, for example x from -960 to 960 on a
             // 1920-wide display.
-            float ERROR_X = UnityEngine.Random.Range(-Screen.width / 2, Screen.width / 2);
-            float ERROR_Y = UnityEngine.Random.Range(-Screen.height / 2, Screen.height / 2);
-            errorWindow(ERROR_X, ERROR_Y);
+            float errorX = UnityEngine.Random.Range(-Screen.width / 2, Screen.width / 2);
+            float errorY = UnityEngine.Random.Range(-Screen.height / 2, Screen.height / 2);
+            errorWindow(errorX, errorY);
 
             yield return new WaitForSeconds(0.1f);
         }
