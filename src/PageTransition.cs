@@ -147,9 +147,9 @@ public class PageTransition : MonoBehaviour
         StartCoroutine(DelayMethod(waitTime, () =>
         {
             // 処理本体
-            RectTransform q = Instantiate(page, content.transform, true);
+            RectTransform newPage = Instantiate(page, content.transform, true);
             // Instantiated with world position kept, then snapped to the top-left of content.
-            q.anchoredPosition = new Vector2(0f, 0f);
+            newPage.anchoredPosition = new Vector2(0f, 0f);
             pageName.text = name + browserName;
             tc.ChangeTabName(name + browserName);
             changeStatus.SuccessText();

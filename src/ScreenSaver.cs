@@ -21,7 +21,7 @@ public class ScreenSaver : MonoBehaviour
     private const int minute = 30 * 60;
 
     private Vector3 mousePos;
-    private bool srcOn;
+    private bool screenSaverOn;
 
     // Start is called before the first frame update
     void Start()
@@ -43,7 +43,7 @@ public class ScreenSaver : MonoBehaviour
             // カウントをリセット
             count = 0;
 
-            if (srcOn)
+            if (screenSaverOn)
             {
                 // スクリーンセーバーを終了
                 ScreenSaverOff();
@@ -52,8 +52,8 @@ public class ScreenSaver : MonoBehaviour
         else
         {
             count += 1;
-            // !srcOn keeps ScreenSaverOn from re-running on every idle frame.
-            if (count > minute && !srcOn)
+            // !screenSaverOn keeps ScreenSaverOn from re-running on every idle frame.
+            if (count > minute && !screenSaverOn)
             {
                 // スクリーンセーバースタート
                 ScreenSaverOn();
@@ -68,7 +68,7 @@ public class ScreenSaver : MonoBehaviour
     private void ScreenSaverOff()
     {
         screenSaver.SetActive(false);
-        srcOn = false;
+        screenSaverOn = false;
         Cursor.visible = true;
     }
 
@@ -76,7 +76,7 @@ public class ScreenSaver : MonoBehaviour
     private void ScreenSaverOn()
     {
         screenSaver.SetActive(true);
-        srcOn = true;
+        screenSaverOn = true;
         Cursor.visible = false;
         // Drawn in front of every sibling.
         screenSaver.transform.SetAsLastSibling();
