@@ -74,7 +74,7 @@ public class NegaPogiGlitch : MonoBehaviour
         }
     }
 
-    // ネガポジを随时ランダムに表示する
+    // ネガポジを随時ランダムに表示する
     void SetNegaPogi()
     {
 
